@@ -1,0 +1,9 @@
+public enum GTARewardType
+{
+    coins,
+    videoRewardCoinsDouble,
+    unlockWeapon,
+    unlockmissions,
+    fullhealthresume,
+    x2coins
+}
