@@ -166,7 +166,7 @@ public class CallBAcksVideoInapps : MonoBehaviour
                 GirlGameConfigs.jarToast("Promo Code already used..!");
             }
         }
-        else
+        else if (dataa != "PROMO_CODE_PLACEHOLDER")
         {
             GirlGameConfigs.jarToast("Promo Code Invalid..!");
         }

@@ -65,10 +65,11 @@ public class CallBAcksVideoInappsTests
         Assert.Contains("Successfully Promo Code activated..!", output.ToString());
         callBacks.onPromoCodeCallBack("yes");
         Assert.Contains("Promo Code already used..!", output.ToString());
-        callBacks.onPromoCodeCallBack("no");
-        Assert.Contains("Promo Code Invalid..!", output.ToString());
         callBacks.onPromoCodeCallBack("PROMO_CODE_PLACEHOLDER");
         Assert.Equal(550, PlayerPrefs.GetInt("UnlockedL"));
+        Assert.DoesNotContain("Promo Code Invalid..!", output.ToString());
+        callBacks.onPromoCodeCallBack("no");
+        Assert.Contains("Promo Code Invalid..!", output.ToString());
     }
 
     [Fact]
