@@ -151,9 +151,9 @@ public class CallBAcksVideoInapps : MonoBehaviour
     }
 
 
-    public void onPromoCodeCallBack(string dataa)
+    public void onPromoCodeCallBack(string data)
     {
-        if (dataa == "yes")
+        if (data == "yes")
         {
             if (string.IsNullOrEmpty(PlayerPrefs.GetString("IsPromocodeUsed", string.Empty)))
             {
@@ -166,11 +166,11 @@ public class CallBAcksVideoInapps : MonoBehaviour
                 GirlGameConfigs.jarToast("Promo Code already used..!");
             }
         }
-        else if (dataa != "PROMO_CODE_PLACEHOLDER")
+        else if (data != "PROMO_CODE_PLACEHOLDER")
         {
             GirlGameConfigs.jarToast("Promo Code Invalid..!");
         }
-        if (dataa == "PROMO_CODE_PLACEHOLDER")
+        if (data == "PROMO_CODE_PLACEHOLDER")
         {
             PlayerPrefs.SetInt("UnlockedL", 550);
             GirlGameConfigs.jarToast("All Level Unlocked...Go to menu and come back..");
